@@ -154,9 +154,9 @@ namespace CSharpMSWord
             sdtInline.SDTProperties.ControlProperties = comboBox;
 
             //Create a new text range inside the SDT
-            TextRange text7 = new TextRange(document);
-            text7.Text = comboBox.ListItems[0].DisplayText;
-            sdtInline.SDTContent.ChildObjects.Add(text7);
+            TextRange text6 = new TextRange(document);
+            text6.Text = comboBox.ListItems[0].DisplayText;
+            sdtInline.SDTContent.ChildObjects.Add(text6);
 
             // Insert a new paragraph
             paragraph = section.AddParagraph();
